@@ -34,12 +34,11 @@ namespace RównaniaKwadratowe2.ModelWidoku
             {
                 // Solvability is read before and after the change, so CanExecuteChanged fires only
                 // when it flips. Other edits leave the command state as it was.
-                bool porównanie = this.współczynniki.CzyIstniejąRozwiązania;
+                bool istniałyRozwiązania = this.współczynniki.CzyIstniejąRozwiązania;
                 this.współczynniki.A = value;
-                bool porównane = this.współczynniki.CzyIstniejąRozwiązania;
                 // The Rozwiąż getter only ever creates a RelayCommand, so this cast does not yield
                 // null.
-                if (porównane != porównanie)
+                if (this.współczynniki.CzyIstniejąRozwiązania != istniałyRozwiązania)
                     (this.Rozwiąż as RelayCommand).RaiseCanExecuteChangedEvent();
             }
         }
@@ -51,10 +50,9 @@ namespace RównaniaKwadratowe2.ModelWidoku
             }
             set
             {
-                bool porównanie = this.współczynniki.CzyIstniejąRozwiązania;
+                bool istniałyRozwiązania = this.współczynniki.CzyIstniejąRozwiązania;
                 this.współczynniki.B = value;
-                bool porównane = this.współczynniki.CzyIstniejąRozwiązania;
-                if (porównane != porównanie)
+                if (this.współczynniki.CzyIstniejąRozwiązania != istniałyRozwiązania)
                     (this.Rozwiąż as RelayCommand).RaiseCanExecuteChangedEvent();
             }
         }
@@ -66,10 +64,9 @@ namespace RównaniaKwadratowe2.ModelWidoku
             }
             set
             {
-                bool porównanie = this.współczynniki.CzyIstniejąRozwiązania;
+                bool istniałyRozwiązania = this.współczynniki.CzyIstniejąRozwiązania;
                 this.współczynniki.C = value;
-                bool porównane = this.współczynniki.CzyIstniejąRozwiązania;
-                if (porównane != porównanie)
+                if (this.współczynniki.CzyIstniejąRozwiązania != istniałyRozwiązania)
                     (this.Rozwiąż as RelayCommand).RaiseCanExecuteChangedEvent();
             }
         }
